@@ -30,10 +30,8 @@ namespace BiggerArmySize
              // Every other party keeps the game's own limit.
              if (party.LeaderHero != null && party.LeaderHero == Hero.MainHero)
             {
-                var bonus = new ExplainedNumber(0f, explanation);
+                var bonus = new ExplainedNumber(__result, explanation);
                 bonus.Add(200, bonus_text);
-                // Replaces the game's limit rather than adding to it: counting starts at 0, so the
-                // party holds exactly 200.
                 __result = (int)bonus.ResultNumber;
             }
         }
