@@ -1,4 +1,4 @@
-// A plain stand-in for the game: what src uses, and a Main that loads the mod.
+// A plain stand-in for the game: what src uses, and a Main to load the mod.
 using TaleWorlds.CampaignSystem;
 using TaleWorlds.CampaignSystem.SandBox.GameComponents.Party;
 
@@ -6,11 +6,17 @@ namespace TaleWorlds.Localization
 {
     public class TextObject
     {
-        private readonly string _text;
+        private string _text;
 
-        public TextObject(string text) => _text = text;
+        public TextObject(string text)
+        {
+            _text = text;
+        }
 
-        public override string ToString() => _text;
+        public override string ToString()
+        {
+            return _text;
+        }
     }
 }
 
@@ -33,7 +39,7 @@ namespace TaleWorlds.CampaignSystem
     public struct ExplainedNumber
     {
         public float ResultNumber;
-        private readonly StatExplainer _explainer;
+        private StatExplainer _explainer;
 
         public ExplainedNumber(float baseNumber, StatExplainer explainer)
         {
