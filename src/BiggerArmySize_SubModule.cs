@@ -25,7 +25,7 @@ namespace BiggerArmySize
         public static void Postfix(MobileParty party, StatExplainer explanation, ref int __result)
         {
 
-            var bonus_text = new TaleWorlds.Localization.TextObject(@"Bigger Army Size");
+            var bonus_text = new TextObject(@"Bigger Army Size");
 
              // Every other party keeps the game's own limit.
              if (party.LeaderHero != null && party.LeaderHero == Hero.MainHero)
