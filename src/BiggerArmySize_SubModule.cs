@@ -27,8 +27,8 @@ namespace BiggerArmySize
 
             var bonus_text = new TextObject(@"Bigger Army Size");
 
-             // Every other party keeps the game's own limit.
-             if (party.LeaderHero != null && party.LeaderHero == Hero.MainHero)
+            // Every other party keeps the game's own limit.
+            if (party.LeaderHero != null && party.LeaderHero == Hero.MainHero)
             {
                 var bonus = new ExplainedNumber(__result, explanation);
                 bonus.Add(200, bonus_text);
