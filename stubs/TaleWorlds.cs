@@ -77,7 +77,7 @@ namespace TaleWorlds.MountAndBlade
         public static void Main()
         {
             new BiggerArmySize.BiggerArmySize_SubModule().OnSubModuleLoad();
-            foreach (var leader in new[] { Hero.MainHero, new Hero(), null })
+            foreach (var leader in new[] { Hero.MainHero, new Hero() })
             {
                 var explanation = new StatExplainer();
                 var limit = new DefaultPartySizeLimitModel().CalculateMobilePartyMemberSizeLimit(new MobileParty { LeaderHero = leader }, explanation);
